@@ -5,7 +5,7 @@ using UnityEngine.UI;
 // scene's index is its Application.loadedLevel.
 public static class Scenes
 {
-	public static readonly string[] names = { "MainMenu", "LevelSelect", "BaseCamp 1", "Castle" };
+	static readonly string[] names = { "MainMenu", "LevelSelect", "BaseCamp 1", "Castle" };
 
 	public static void Load (string name)
 	{
