@@ -23,6 +23,12 @@ public class AdmobBanner : MonoBehaviour
 	{
 	}
 
+	//Destroys the banner with this object, so that loading the scene again leaves no old banner behind.
+	void OnDestroy()
+	{
+		bannerView.Destroy();
+	}
+
 	void RequestBanner()
 	{
 		//Creates the banner at the top of the screen using the ad unit ID set in the Unity UI.

@@ -55,7 +55,7 @@ public class AdsController : MonoBehaviour {
 	IEnumerator ShowAdWhenReady ()
 	{
 		// Polls once per frame, with no time limit, until a video is ready.
-		while (!Advertisement.isReady ())
+		while (!Advertisement.IsReady ())
 			yield return null;
 
 		Advertisement.Show ();

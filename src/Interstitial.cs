@@ -16,9 +16,14 @@ public class Interstitial : MonoBehaviour
 		RequestInterstitial();
 	}
 
-	//Creates a new interstitial and loads it; an interstitial is shown only once.
+	//Creates a new interstitial and loads it; an interstitial is shown only once, so the one it
+	//replaces is destroyed.
 	public void RequestInterstitial()
 	{
+		if (interstitial != null)
+		{
+			interstitial.Destroy();
+		}
 		interstitial = new InterstitialAd(interstitialID);
 
 		//Builds a default ad request.
@@ -34,5 +39,11 @@ public class Interstitial : MonoBehaviour
 		{
 			interstitial.Show();
 		}
+	}
+
+	//Destroys the interstitial with this object.
+	void OnDestroy()
+	{
+		interstitial.Destroy();
 	}
 }

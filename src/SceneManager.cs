@@ -108,7 +108,7 @@ public class SceneManager : MonoBehaviour
 	/// </summary>
 	IEnumerator ShowAdWhenReady()
 	{
-		while (!Advertisement.isReady())
+		while (!Advertisement.IsReady())
 		{
 			yield return null;
 		}

@@ -203,6 +203,9 @@ public class GameTests
 		PlayerLoop.RunFrame (1f / 60);
 		Assert.Contains ("AdMob: banner hidden", log.ToString ());
 		Assert.Contains ("AdMob: interstitial shown", log.ToString ());
+		// MainMenu's banner and interstitial go with it, and the interstitial shown here once replaced.
+		Assert.Contains ("AdMob: banner destroyed", log.ToString ());
+		Assert.Equal (3, log.ToString ().Split ("AdMob: interstitial destroyed").Length);
 
 		log.GetStringBuilder ().Clear ();
 		Scenes.Load ("BaseCamp 1");

@@ -48,6 +48,11 @@ namespace GoogleMobileAds.Api
 		{
 			Debug.Log ("AdMob: banner hidden");
 		}
+
+		public void Destroy ()
+		{
+			Debug.Log ("AdMob: banner destroyed");
+		}
 	}
 
 	public class InterstitialAd
@@ -76,6 +81,11 @@ namespace GoogleMobileAds.Api
 		{
 			loaded = false;
 			Debug.Log ("AdMob: interstitial shown");
+		}
+
+		public void Destroy ()
+		{
+			Debug.Log ("AdMob: interstitial destroyed");
 		}
 	}
 }

@@ -17,12 +17,6 @@ namespace UnityEngine.Advertisements
 			return initialized;
 		}
 
-		// The older name of IsReady, with the same answer.
-		public static bool isReady ()
-		{
-			return IsReady ();
-		}
-
 		public static void Show ()
 		{
 			Debug.Log ("Unity Ads: video ad shown");

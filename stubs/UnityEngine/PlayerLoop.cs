@@ -56,9 +56,21 @@ namespace UnityEngine
 			}
 		}
 
-		// Unloads every object and its coroutines, so that the host can load another scene.
+		// Unloads every object and its coroutines, so that the host can load another scene. Each script
+		// that woke gets OnDestroy first.
 		public static void Unload ()
 		{
+			foreach (GameObject obj in objects)
+			{
+				foreach (Component component in obj.components)
+				{
+					MonoBehaviour script = component as MonoBehaviour;
+					if (script != null && script.awake)
+					{
+						Call (script, "OnDestroy");
+					}
+				}
+			}
 			objects.Clear ();
 			routines.Clear ();
 		}
