@@ -6,9 +6,6 @@ public class TempAudioTimer : MonoBehaviour {
     public AudioSource aSource = null;
     GameObject obj;
 
-    public TempAudioTimer() {
-    }
-
     private void Awake() {
         obj = gameObject;
     }
